@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using Allabex.WCF.UpdateService.Common.Constants;
 using Microsoft.VisualBasic.FileIO;
 
 namespace Allabex.ApplicationUpdate.Reloader

@@ -89,6 +89,11 @@ namespace Allabex.ApplicationUpdate.Reloader
 
         public static string AppAlias { get; set; }
 
+        /// <summary>
+        /// Откат произведен успешно
+        /// </summary>
+        public static string BackOffGood => LocalizableResources.Откат_произведен_успешно__fc;
+
         private static string m_namebase = "";
 
         private static ArrayList m_listMatch = new ArrayList();
