@@ -373,12 +373,12 @@ namespace Allabex.ApplicationUpdate.Reloader
         private void btnBackOff_Click(object sender, EventArgs e)
         {
             // The button's behaviour depends on its caption. "Выход" is set only after a
-            // successful rollback. There is no return after Close, so when Copydir equals
-            // StartApp.Client the rollback branch below also runs.
+            // successful rollback. flagClose is cleared so that FormClosing lets the close through.
             if (btnBackOff.Text == "Выход")
             {
-                m_copy_AbortForm();
+                flagClose = false;
                 Close();
+                return;
             }
             // A rollback starts only when Copydir equals StartApp.Client. It sets mode 3, clears
             // the list and its colour ranges, and starts a new worker.
