@@ -265,7 +265,7 @@ namespace Allabex.ApplicationUpdate.Reloader
                 if (operations.PathConfig == AdminToolsEnum.PathConfig.LocalSettings)
                     m_ApplicationData = ReloaderConstants.ReloaderParams.AppInfo.CommonSettingsPath;
                 else
-                    m_ApplicationData = ReloaderConstants.ReloaderParams.AppInfo.AppConfigFilePath;
+                    m_ApplicationData = Path.GetDirectoryName(ReloaderConstants.ReloaderParams.AppInfo.AppConfigFilePath);
 
                 jobFolders = GetJobFolders(operations);
                 for (var j = jobFolders.Count - 1; j > -1; j--)
