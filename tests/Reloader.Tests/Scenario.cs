@@ -12,7 +12,8 @@ namespace Reloader.Tests
 {
     /// <summary>
     /// A scratch application folder (app.sh, readme.txt, old.txt), an update folder (a changed
-    /// readme.txt, a new plugins/new.txt) and the parameters file that the host would write.
+    /// readme.txt, a new plugins/new.txt) and the parameters file that the host would write. The
+    /// host's process closes two seconds later, so the window lives long enough to be watched.
     /// </summary>
     public class Scenario
     {
@@ -31,7 +32,7 @@ namespace Reloader.Tests
             File.WriteAllText(Update("plugins", "new.txt"), "new");
             Params = new TransferParams
             {
-                AppPath = App("app.sh"), ProcessId = int.MaxValue, CommonPath = Path.Combine(Root, "common"),
+                AppPath = App("app.sh"), ProcessId = Process.Start("sleep", "2").Id, CommonPath = Path.Combine(Root, "common"),
                 ConfigPath = Path.Combine(Root, "roaming", "app.config"), AppVersion = "2.0", AppVersionOld = "1.0",
                 Listfiles = Update(), AppAlias = "Test"
             };
@@ -66,24 +67,25 @@ namespace Reloader.Tests
             var list = "";
             var step = 0;
             var timedOut = false;
+            var closed = false;
             frmProgress seen = null;
             var clock = Stopwatch.StartNew();
-            // The filter sees the window's first message, before any post of the worker, so the
-            // list is caught at the close even when the run ends before the first tick.
-            var filter = new Filter(() =>
-            {
-                var count = Application.OpenForms.Count;
-                if (count == 0 || seen == Application.OpenForms[count - 1]) return;
-                seen = (frmProgress)Application.OpenForms[count - 1];
-                var files = seen.Controls["txtListFiles"];
-                seen.FormClosed += (a, b) => list = files.Text;
-            });
-            Application.AddMessageFilter(filter);
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    if (seen == null || seen.IsDisposed) return;
+                    var count = Application.OpenForms.Count;
+                    if (count > 0 && seen != Application.OpenForms[count - 1])
+                    {
+                        seen = (frmProgress)Application.OpenForms[count - 1];
+                        var files = seen.Controls["txtListFiles"];
+                        seen.FormClosed += (x, y) =>
+                        {
+                            list = files.Text;
+                            closed = true;
+                        };
+                    }
+                    if (seen == null || closed || seen.IsDisposed) return;
                     list = seen.Controls["txtListFiles"].Text;
                     if (timedOut = clock.Elapsed.TotalSeconds > 60) seen.Dispose();
                     else if (step < steps.Length && steps[step](seen)) step++;
@@ -91,26 +93,9 @@ namespace Reloader.Tests
                 timer.Start();
                 typeof(frmProgress).Assembly.EntryPoint.Invoke(null, new object[] { new[] { file } });
             }
-            Application.RemoveMessageFilter(filter);
             Assert.False(timedOut);
             Assert.Equal(steps.Length, step);
             return list;
-        }
-    }
-
-    class Filter : IMessageFilter
-    {
-        private readonly Action m_look;
-
-        public Filter(Action look)
-        {
-            m_look = look;
-        }
-
-        public bool PreFilterMessage(ref Message m)
-        {
-            m_look();
-            return false;
         }
     }
 }

@@ -13,15 +13,13 @@ namespace Reloader.Tests
         [Fact]
         public void Start_WaitsForApplication_UpdatesFiles_AndRestartsIt()
         {
-            var s = new Scenario();
-            var host = Process.Start("sleep", "2");
-            s.Params.ProcessId = host.Id;
-            string title = null;
             var clock = Stopwatch.StartNew();
+            var s = new Scenario();
+            string title = null;
 
             var list = s.Run(form => (title = form.Text) != null);
 
-            Assert.True(clock.Elapsed.TotalSeconds > 1.5);
+            Assert.True(clock.Elapsed.TotalSeconds >= 2);
             Assert.Equal(" Test", title);
             Assert.Contains(Copy.FILE_UPDATE + " readme.txt", list);
             Assert.Contains(Copy.FILE_ADD + " " + Path.Combine("plugins", "new.txt"), list);
