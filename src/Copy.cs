@@ -109,11 +109,12 @@ namespace Allabex.ApplicationUpdate.Reloader
                 var operationsRun = new OperationsRun();
                 operationsRun.Run(AppFolder);
                 var updateSet = operationsRun.UpdateSetXml ?? new UpdateSetXml();
+                var archive = ReloaderConstants.Archive;
 
                 // В архиве остаются файлы до обновления, и при повторе они не перезаписываются
                 foreach (var name in Files(AppFolder))
-                    if (!updateSet.DontBackup.Contains(name) && !File.Exists(Path.Combine(ReloaderConstants.Archive, name)))
-                        CopyFile(AppFolder, ReloaderConstants.Archive, name, null);
+                    if (!updateSet.DontBackup.Contains(name) && !File.Exists(Path.Combine(archive, name)))
+                        CopyFile(AppFolder, archive, name, null);
                 Log(LocalizableResources.____Архив_создан__f6);
 
                 HandleForm?.Invoke(2, LocalizableResources.___Обновление_файлов____f1);
@@ -139,9 +140,9 @@ namespace Allabex.ApplicationUpdate.Reloader
                 for (var i = 0; i + 1 < updateSet.Restory.Count; i += 2)
                 {
                     var name = updateSet.Restory[i];
-                    if (File.Exists(Path.Combine(ReloaderConstants.Archive, name)) &&
+                    if (File.Exists(Path.Combine(archive, name)) &&
                         (bool.Parse(updateSet.Restory[i + 1]) || !File.Exists(Path.Combine(AppFolder, name))))
-                        CopyFile(ReloaderConstants.Archive, AppFolder, name, FILE_RECOVERY);
+                        CopyFile(archive, AppFolder, name, FILE_RECOVERY);
                 }
                 Log(LocalizableResources.Обновление_файлов_завершено__a5);
             }
