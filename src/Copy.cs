@@ -133,7 +133,7 @@ namespace Allabex.ApplicationUpdate.Reloader
 
                 var updateDir = ReloaderConstants.AppPathUpdateTemp;
                 foreach (var name in Files(updateDir))
-                    if (name != AppUpdateConstants.OperationsFileName && !updateSet.DontBackup.Contains(name))
+                    if (name != AppUpdateConstants.OperationsFileName && !updateSet.DontBackup.Contains(name) && !updateSet.Delete.Contains(name))
                         CopyFile(updateDir, AppFolder, name, File.Exists(Path.Combine(AppFolder, name)) ? FILE_UPDATE : FILE_ADD);
 
                 // Пары: имя файла, перезаписывать ли

@@ -69,6 +69,7 @@ namespace Reloader.Tests
             File.WriteAllText(s.App("cache.dat"), "app");
             File.WriteAllText(s.Update("cache.dat"), "update");
             File.WriteAllText(s.App("a.tmp"), "");
+            File.WriteAllText(s.Update("b.tmp"), "");
             s.Operations(Op("CopyFile", "AppPath", "user.cfg", "<Overwrite>true</Overwrite>") +
                          Op("DeleteFile", "AppPath", "old.txt") + Op("FileNotBackup", "AppPath", "cache.dat") +
                          Op("DeleteMaskFiles", "AppPath", "*.tmp"));
@@ -77,11 +78,13 @@ namespace Reloader.Tests
 
             Assert.Contains(Copy.FILE_DELETE + " old.txt", list);
             Assert.Contains(Copy.FILE_DELETE + " a.tmp", list);
+            Assert.DoesNotContain("b.tmp", list);
             Assert.Contains(Copy.FILE_RECOVERY + " user.cfg", list);
             Assert.DoesNotContain("cache.dat", list);
             Assert.DoesNotContain("UpdateSettings.xml", list);
             Assert.False(File.Exists(s.App("old.txt")));
             Assert.False(File.Exists(s.App("a.tmp")));
+            Assert.False(File.Exists(s.App("b.tmp")));
             Assert.Equal("mine", File.ReadAllText(s.App("user.cfg")));
             Assert.Equal("app", File.ReadAllText(s.App("cache.dat")));
             Assert.False(File.Exists(s.Archive("cache.dat")));
