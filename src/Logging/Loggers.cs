@@ -72,7 +72,9 @@ namespace Allabex.ApplicationUpdate.Reloader.Logging
             // call must come after every property is set and before the appender is attached.
             appender.ActivateOptions();     // проверяем установку параметров
             // Attaching to the root means any logger obtained afterwards, including the named one
-            // below, writes through this appender.
+            // below, writes through this appender. The previous build's appender is closed and
+            // detached first, so a rebuild does not write every message twice.
+            LogManager.ResetConfiguration();
             BasicConfigurator.Configure(appender); // присоединяем аппендер к BasicConfigurator. Все, готово!
         }
 
@@ -106,9 +108,13 @@ namespace Allabex.ApplicationUpdate.Reloader.Logging
             }
 
             // The configuration is replaced before the rebuild, so the new logger name takes
-            // effect immediately, even if Main has already built a logger.
-            m_loggerConfiguration = loggerConfiguration;
-            GetLogger();
+            // effect immediately, even if Main has already built a logger. The lock is the one
+            // that Main builds under.
+            lock(typeof(Loggers))
+            {
+                m_loggerConfiguration = loggerConfiguration;
+                GetLogger();
+            }
         }
 
         /// <summary>

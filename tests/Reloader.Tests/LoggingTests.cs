@@ -17,10 +17,11 @@ namespace Reloader.Tests
             Directory.CreateDirectory(s.Params.CommonPath);
             Loggers.CommonPath = s.Params.CommonPath;
             Loggers.Configure(new LoggerConfiguration("Test"));
+            Loggers.Configure(new LoggerConfiguration("Test"));
 
             Copy.Log("log line");
 
-            Assert.Matches(@"^\[\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\] log line",
+            Assert.Matches(@"^\[\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\] log line\s*$",
                 File.ReadAllText(Path.Combine(s.Params.CommonPath, "Update.log")).TrimStart('\uFEFF'));
         }
 
