@@ -282,13 +282,17 @@ namespace Allabex.ApplicationUpdate.Reloader
                             File.Copy(path, pathToFile, operations.Overwrite);
                             break;
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            Copy.Log("Error copying file. " + operations.FileName + " " + ex.Message);
+                        }
                     }
                     if (Directory.Exists(path))
                     {
                         try
                         {
                             FileSystem.CopyDirectory(path, Path.Combine(Path.Combine(m_ApplicationData, ReloaderConstants.Namebase), operations.FileName), operations.Overwrite);
+                            break;
                         }
                         catch (Exception ex)
                         {
