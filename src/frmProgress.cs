@@ -203,19 +203,23 @@ namespace Allabex.ApplicationUpdate.Reloader
 
         /// <summary>
         /// The handlers are subscribed here, on the worker thread, before the Copy operation
-        /// starts, so no event it raises is missed.
+        /// starts, so no event it raises is missed. Only the first run (mode 1) subscribes them;
+        /// a retry or rollback reuses them, so each event is posted once.
         /// </summary>
         private void m_backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            m_copy.HandleForm += new Copy.delHandleForm(copy_HandleForm);
-            m_copy.AbortForm += new Copy.delAbortForm(m_copy_AbortForm);
-            m_copy.HideForm += new Copy.delHideForm(m_copy_HideForm);
-            m_copy.EventCopyFile += new Copy.delCopyFile(m_copy_EventCopyFile);
-            m_copy.EventErrorCopy += new Copy.delErrorCopy(m_copy_EventErrorCopy);
-            m_copy.EventClaerList += new Copy.delClearList(m_copy_EventClaerList);
-            m_copy.EventBackOff += new Copy.delBackOff(m_copy_EventBackOff);
-            m_copy.NormForm += new Copy.delNormForm(m_copy_NormForm);
-            m_copy.EventCloseForm += new Copy.delCloseForm(m_copy_EventCloseForm);
+            if (m_mode == 1)
+            {
+                m_copy.HandleForm += new Copy.delHandleForm(copy_HandleForm);
+                m_copy.AbortForm += new Copy.delAbortForm(m_copy_AbortForm);
+                m_copy.HideForm += new Copy.delHideForm(m_copy_HideForm);
+                m_copy.EventCopyFile += new Copy.delCopyFile(m_copy_EventCopyFile);
+                m_copy.EventErrorCopy += new Copy.delErrorCopy(m_copy_EventErrorCopy);
+                m_copy.EventClaerList += new Copy.delClearList(m_copy_EventClaerList);
+                m_copy.EventBackOff += new Copy.delBackOff(m_copy_EventBackOff);
+                m_copy.NormForm += new Copy.delNormForm(m_copy_NormForm);
+                m_copy.EventCloseForm += new Copy.delCloseForm(m_copy_EventCloseForm);
+            }
             // m_mode 1 copies, 2 creates the archive, 3 restores it. Any other value runs nothing.
             switch (m_mode)
             {
