@@ -46,7 +46,7 @@ namespace Allabex.ApplicationUpdate.Reloader
         public event delHideForm HideForm;
         public event delCopyFile EventCopyFile;
         public event delErrorCopy EventErrorCopy;
-        public event delClearList EventClaerList;
+        public event delClearList EventClearList;
         public event delBackOff EventBackOff;
         public event delNormForm NormForm;
         public event delCloseForm EventCloseForm;
@@ -101,7 +101,7 @@ namespace Allabex.ApplicationUpdate.Reloader
         /// </summary>
         public void StartArchive()
         {
-            EventClaerList?.Invoke();
+            EventClearList?.Invoke();
             NormForm?.Invoke(true);
             try
             {

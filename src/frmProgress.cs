@@ -63,14 +63,14 @@ namespace Allabex.ApplicationUpdate.Reloader
         #region Constructor
 
         /// <summary>
-        /// The order matters. Controls must exist before InitializeContorl reads their sizes, and
+        /// The order matters. Controls must exist before InitializeControl reads their sizes, and
         /// m_mode must already be 1 when the worker starts, so the first run is always a copy.
         /// </summary>
         public frmProgress(Copy copy)
         {
             InitializeComponent();
             m_copy = copy;
-            InitializeContorl();
+            InitializeControl();
             InitializeBackgroundWorker();
         }
 
@@ -80,7 +80,7 @@ namespace Allabex.ApplicationUpdate.Reloader
 
         #region ControlMethods
 
-        private void InitializeContorl()
+        private void InitializeControl()
         {
             Text = String.Format(" {0}", ReloaderConstants.AppAlias);
             m_formW = this.Size.Width;
@@ -153,7 +153,7 @@ namespace Allabex.ApplicationUpdate.Reloader
             m_backgroundWorker.ReportProgress(0, new object[] { 6, Name });
         }
 
-        private void m_copy_EventClaerList()
+        private void m_copy_EventClearList()
         {
             m_backgroundWorker.ReportProgress(0, new object[] { 1 });
         }
@@ -215,7 +215,7 @@ namespace Allabex.ApplicationUpdate.Reloader
                 m_copy.HideForm += new Copy.delHideForm(m_copy_HideForm);
                 m_copy.EventCopyFile += new Copy.delCopyFile(m_copy_EventCopyFile);
                 m_copy.EventErrorCopy += new Copy.delErrorCopy(m_copy_EventErrorCopy);
-                m_copy.EventClaerList += new Copy.delClearList(m_copy_EventClaerList);
+                m_copy.EventClearList += new Copy.delClearList(m_copy_EventClearList);
                 m_copy.EventBackOff += new Copy.delBackOff(m_copy_EventBackOff);
                 m_copy.NormForm += new Copy.delNormForm(m_copy_NormForm);
                 m_copy.EventCloseForm += new Copy.delCloseForm(m_copy_EventCloseForm);
